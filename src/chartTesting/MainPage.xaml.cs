@@ -50,6 +50,43 @@ namespace ChartTesting
             this.DataContext = c;
         }
 
+        // One column a gas, SO2, CO2, NO2, CH4, F11 and F12 in this order, with the values given.
+        private static ColumnSeries NewGasSeries(params double[] values)
+        {
+            string[] names = { "SO2", "CO2", "NO2", "CH4", "F11", "F12" };
+            List<GasName_Value> rows = new List<GasName_Value>();
+            for (int i = 0; i < names.Length; i++)
+            {
+                rows.Add(new GasName_Value() { GasName = names[i], GasValue = values[i] });
+            }
+
+            ColumnSeries series = new ColumnSeries();
+            series.ItemsSource = rows;
+            series.IndependentValuePath = "GasName";
+            series.DependentValuePath = "GasValue";
+            return series;
+        }
+
+        private void SetData()
+        {
+            // Clearing first lets a second press rebind the charts rather than add series.
+            GasChart.Series.Clear();
+            CompareChart.Series.Clear();
+
+            GasChart.Series.Add(NewGasSeries(so2, co2, no2, ch4, f11, f12));
+
+            // One series a year, its columns filled with that year's colour.
+            foreach (GasName_Value year in (List<GasName_Value>)this.DataContext)
+            {
+                ColumnSeries series = NewGasSeries(year.GasValue1, year.GasValue2, year.GasValue3, year.GasValue4, year.GasValue5, year.GasValue6);
+                series.Title = year.Year;
+                Style style = new Style(typeof(ColumnDataPoint));
+                style.Setters.Add(new Setter(ColumnDataPoint.BackgroundProperty, year.GasColor));
+                series.DataPointStyle = style;
+                CompareChart.Series.Add(series);
+            }
+        }
+
         private void ShowDataBtn_Click(object sender, RoutedEventArgs e)
         {
             so2 = 700;
