@@ -36,7 +36,7 @@ namespace ChartTesting
             // One entry per year, from yr1 to yr5 in order, each with six gas readings and its own
             // brush. Year is read from the yr fields here, so they must be set before this runs,
             // or every Year is an empty string.
-            List<GasName_Value> c = new List<GasName_Value>()
+            List<GasName_Value> years = new List<GasName_Value>()
             {
                 new GasName_Value() {Year = yr1, GasValue1 = 800, GasValue2 = 540, GasValue3 = 533, GasValue4 = 864, GasValue5 = 345, GasValue6 = 785, GasColor = new SolidColorBrush(Colors.Red)},
                 new GasName_Value() {Year = yr2, GasValue1 = 342, GasValue2 = 645, GasValue3 = 454, GasValue4 = 342, GasValue5 = 787, GasValue6 = 434, GasColor = new SolidColorBrush(Colors.Blue)},
@@ -47,7 +47,7 @@ namespace ChartTesting
 
             // Each call assigns a new list, so pressing the button again rebinds the charts rather
             // than adding rows.
-            this.DataContext = c;
+            this.DataContext = years;
         }
 
         // One column a gas, SO2, CO2, NO2, CH4, F11 and F12 in this order, with the values given.
